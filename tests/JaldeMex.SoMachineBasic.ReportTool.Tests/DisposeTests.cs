@@ -45,7 +45,8 @@ namespace JaldeMex.Automation.SoMachineBasic.ReportTool.Tests
             {
                 Assert.True( part.IsDisposed );
                 Assert.Empty( part.Controls );
-                Assert.Empty( ( part as XtraReportBase )?.Bands ?? new List<Band>() );
+                if( part is XtraReportBase owner )
+                    Assert.Empty( owner.Bands );
                 Assert.True( this.controlOf[part].IsDisposed );
                 Assert.Null( this.controlOf[part].BookmarkParent );
             }
