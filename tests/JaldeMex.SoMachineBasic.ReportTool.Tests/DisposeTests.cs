@@ -8,6 +8,12 @@ namespace JaldeMex.Automation.SoMachineBasic.ReportTool.Tests
 {
     public class DisposeTests
     {
+        public static readonly TheoryData<Type> PlainBands = new TheoryData<Type>
+        {
+            typeof( SombTopMarginBand ), typeof( SombBottomMarginBand ), typeof( SombReportHeaderBand ),
+            typeof( SombReportFooterBand ), typeof( SombGroupHeaderBand ), typeof( SombDetailBand ),
+        };
+
         private readonly Dictionary<XRControl, XRControl> controlOf = new Dictionary<XRControl, XRControl>();
         private readonly SombReport report = new SombReport();
         private readonly ProgressReflector reflector = new ProgressReflector();
@@ -64,12 +70,7 @@ namespace JaldeMex.Automation.SoMachineBasic.ReportTool.Tests
         }
 
         [Theory]
-        [InlineData( typeof( SombTopMarginBand ) )]
-        [InlineData( typeof( SombBottomMarginBand ) )]
-        [InlineData( typeof( SombReportHeaderBand ) )]
-        [InlineData( typeof( SombReportFooterBand ) )]
-        [InlineData( typeof( SombGroupHeaderBand ) )]
-        [InlineData( typeof( SombDetailBand ) )]
+        [MemberData( nameof( PlainBands ) )]
         public void PlainBandDisposesItsControls(Type bandType)
         {
             Band band = (Band)Activator.CreateInstance( bandType );
@@ -111,13 +112,8 @@ namespace JaldeMex.Automation.SoMachineBasic.ReportTool.Tests
         }
 
         [Theory]
+        [MemberData( nameof( PlainBands ) )]
         [InlineData( typeof( SombReport ) )]
-        [InlineData( typeof( SombTopMarginBand ) )]
-        [InlineData( typeof( SombBottomMarginBand ) )]
-        [InlineData( typeof( SombReportHeaderBand ) )]
-        [InlineData( typeof( SombReportFooterBand ) )]
-        [InlineData( typeof( SombGroupHeaderBand ) )]
-        [InlineData( typeof( SombDetailBand ) )]
         [InlineData( typeof( SombDetailReportBand ) )]
         [InlineData( typeof( SombSubReport ) )]
         public void SecondDisposeLeavesLaterControlsAlone(Type type)
