@@ -1,6 +1,5 @@
 using System;
 using DevExpress.XtraReports.UI;
-using JaldeMex.Automation.SoMachineBasic.ReportTool;
 
 namespace JaldeMex.Automation.SoMachineBasic.ReportTool.Example
 {
